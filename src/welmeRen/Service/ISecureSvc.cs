@@ -1,0 +1,13 @@
+  using System.Security.Cryptography;
+
+  namespace welmeRen.Service
+  {
+    public interface ISecureSvc
+    {
+      string Encrypt(string input);
+      string Decrypt(string input);
+
+      string Decrypt(string cipherText, string Password);
+      string Encrypt(string clearText, string Password);
+    }
+  }

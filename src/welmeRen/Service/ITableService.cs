@@ -1,0 +1,10 @@
+  using welmeRen.Reposite;
+  using System.Data.SqlClient;
+
+  namespace welmeRen.Service
+  {
+      internal interface ITableService
+      {
+          void InitTable();
+      }
+  }
