@@ -91,7 +91,7 @@ namespace welmeRen.Model
 
         private static string GetDataPath()
         {
-            return Path.GetDirectoryName(Application.ExecutablePath) + "\\AppData\\data.dorrenix";
+            return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AppData", "data.dorrenix");
         }
 
         public bool SaveChanges()

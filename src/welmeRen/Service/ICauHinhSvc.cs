@@ -1,7 +1,5 @@
-  using welmeRen.DTO;
   using welmeRen.Model;
   using welmeRen.Reposite;
-  using welmeRen.Binding;
   using System.Media;
 
 

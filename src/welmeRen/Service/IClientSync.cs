@@ -1,9 +1,6 @@
   using System;
   using welmeRen.Model;
-  using welmeRen.Data;
   using welmeRen.Reposite;
-  using welmeRen.DTO;
-  using welmeRen.Framework;
 
   namespace welmeRen.Service
   {

@@ -1,5 +1,4 @@
 using welmeRen.Common;
-using welmeRen.Framework;
 using welmeRen.Model;
 using System.Linq;
 

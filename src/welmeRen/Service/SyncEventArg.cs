@@ -1,0 +1,8 @@
+using System;
+
+namespace welmeRen.Service
+{
+    public class SyncEventArg : EventArgs
+    {
+    }
+}
