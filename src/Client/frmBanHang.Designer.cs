@@ -239,21 +239,25 @@ namespace welmeRen
             // 
             this.colTen.HeaderText = "Tên";
             this.colTen.Name = "colTen";
+            this.colTen.Width = 110;
             // 
             // colSL
             // 
             this.colSL.HeaderText = "SL";
             this.colSL.Name = "colSL";
+            this.colSL.Width = 35;
             // 
             // colDonGia
             // 
             this.colDonGia.HeaderText = "Đơn giá";
             this.colDonGia.Name = "colDonGia";
+            this.colDonGia.Width = 70;
             // 
             // colThanhTien
             // 
             this.colThanhTien.HeaderText = "Thành tiền";
             this.colThanhTien.Name = "colThanhTien";
+            this.colThanhTien.Width = 80;
             // 
             // colCong
             // 

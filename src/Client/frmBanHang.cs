@@ -56,7 +56,7 @@ namespace welmeRen
             var danhMucs = frmMain.Rep.LayDanhMucHang().Where(e => e.IdCuaHang == frmMain.CuaHang.Id).OrderBy(e => e.ThuTu).ToList();
             foreach (var danhMuc in danhMucs)
             {
-                var bt = new Button { Text = danhMuc.Ten, Tag = danhMuc, AutoSize = true, Height = 35 };
+                var bt = new Button { Text = danhMuc.Ten, Tag = danhMuc, AutoSize = true, Height = 35, UseMnemonic = false };
                 bt.Click += (s, e) => HienThiHang((ddhl_DanhMucHang)((Button)s).Tag);
                 flpDanhMuc.Controls.Add(bt);
             }
@@ -79,7 +79,8 @@ namespace welmeRen
                     Size = new Size(110, 50),
                     BorderStyle = BorderStyle.FixedSingle,
                     BackColor = Color.White,
-                    TextAlign = ContentAlignment.MiddleCenter
+                    TextAlign = ContentAlignment.MiddleCenter,
+                    UseMnemonic = false
                 };
                 if (_doubleClick)
                 {
