@@ -152,8 +152,8 @@ namespace welmeRen
             den.Data.GhiChu = tu.Data.GhiChu;
             den.Data.IdTrangThaiBan = tu.Data.IdTrangThaiBan;
             TableItem.Cal(den.Data);
+            // ResetTable saves, the moved order with it
             tu.ResetTable();
-            frmMain.Rep.Luu();
             tu.UpdateTable();
             den.UpdateTable();
         }
