@@ -116,6 +116,14 @@ namespace welmeRen.Tests
                 Assert.Equal(48000, hd.TienPhaiThanhToan);
                 Assert.Equal("Khách quen", hd.GhiChu);
                 Assert.Empty(rep.LayBan().Single(e => e.Id == ban.Id).ddhl_Ban_Hang);
+
+                Store.Click(ban);
+                Store.Menu(frm, "Cà phê", "Bạc xỉu");
+                frm.tbxGhiChu.Text = "Mới";
+                Store.Click(Store.Find<Button>(ban, "btDoiBan"));
+                Store.Click(Store.Ban(frm, "Bàn 2"));
+                Assert.Equal("Mới", Store.Ban(frm, "Bàn 2").Data.GhiChu);
+                Assert.Equal("Khách quen", new Rep().LayHoaDonTheoId(hd.Id).GhiChu);
             }
         }
     }

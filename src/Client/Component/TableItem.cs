@@ -269,7 +269,7 @@ namespace welmeRen.Component
 
         public void ResetTable()
         {
-            var hd = frmMain.Rep.LayHoaDonTheoId(HdId);
+            var hd = Data.IdHoaDon == null ? null : frmMain.Rep.LayHoaDonTheoId(Data.IdHoaDon.Value);
             if (hd != null)
             {
                 hd.GhiChu = Data.GhiChu;
