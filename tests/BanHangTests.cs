@@ -99,9 +99,11 @@ namespace welmeRen.Tests
                 Store.Menu(frm, "Cà phê", "Bạc xỉu");
                 frm.tbxGhiChu.Text = "Khách quen";
                 var mhd = frmMain.Rep.LayMHD(frmMain.CuaHang.Id);
+                ban.Data.ThoiGianBatDau = ban.Data.ThoiGianBatDau.Value.AddMinutes(-75);
 
                 Store.Click(Store.Find<Button>(ban, "btTT"));
                 Assert.Equal(Constants.TTB_DTT, ban.Data.IdTrangThaiBan);
+                Assert.Equal("1:15", Store.Find<Label>(ban, "lbTime").Text);
                 Store.Menu(frm, "Cà phê", "Cà phê sữa");
                 Assert.Equal(2, frm.dgvHoaDon.Rows.Count);
 

@@ -86,6 +86,13 @@ namespace welmeRen.Tests
                 Assert.Equal(80000, ban.TienChuaGiam);
                 Assert.Equal(75000, ban.TienDaGiam);
                 Assert.Equal(75000 - 9000, ban.TienPhaiThanhToan);
+
+                // an item with no price list entry adds nothing
+                var khan = new ddhl_Hang { Id = Guid.NewGuid(), Ten = "Khăn lạnh" };
+                frmMain.Rep.LayDanhMucHang().First().ddhl_Hang.Add(khan);
+                ban.ddhl_Ban_Hang.Add(Hang("Khăn lạnh", 1));
+                TableItem.Cal(ban);
+                Assert.Equal(75000, ban.TienDaGiam);
             }
         }
     }

@@ -26,13 +26,34 @@ namespace welmeRen.Tests
         }
 
         [Fact]
-        public void ADamagedFileLeavesAnEmptyStore()
+        public void ADamagedFileIsKeptAndAMissingFolderIsMade()
         {
             Store.Start().Dispose();
             File.WriteAllText(Store.DataPath, "không phải dữ liệu");
-            var rep = new Rep();
-            Assert.Empty(rep.LayCuaHang());
-            Assert.Empty(rep.LayCauHinhClient());
+            Assert.ThrowsAny<Exception>(() => new Rep());
+            Assert.Equal("không phải dữ liệu", File.ReadAllText(Store.DataPath));
+
+            Directory.Delete(Path.GetDirectoryName(Store.DataPath), true);
+            Assert.Empty(new Rep().LayCuaHang());
+            Assert.True(File.Exists(Store.DataPath));
+        }
+
+        [Fact]
+        public void DeleteAllEmptiesTheSavedLists()
+        {
+            using (Store.Start())
+            {
+                var rep = (Rep)frmMain.Rep;
+                rep.ThemHoaDon(new ddhl_HoaDon { ddhl_HoaDon_Hang = { new ddhl_HoaDon_Hang { Ten = "Bạc xỉu" } } });
+                rep.XoaHoaDonHang();
+                rep.XoaMayIn();
+                rep.Luu();
+                Assert.Empty(new Rep().LayHoaDonHang());
+                Assert.Empty(new Rep().LayMayIn());
+                rep.XoaHoaDon();
+                rep.Luu();
+                Assert.Empty(new Rep().LayHoaDon(-1));
+            }
         }
 
         [Fact]

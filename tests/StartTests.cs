@@ -21,6 +21,17 @@ namespace welmeRen.Tests
                 Assert.Equal("", frmMain._chINNHANH.Value);
                 Assert.Equal(new[] { Constants.TTB_R, Constants.TTB_CK, Constants.TTB_DTT }, frmMain.Rep.LayTrangThaiBan().Select(e => e.Id).OrderBy(e => e));
                 Assert.All(new[] { Constants.CHCH_FS_LOGO, Constants.CHCH_EMAIL, Constants.CHCH_PASSWORD }, id => Assert.NotNull(frmMain.Rep.LayCauHinhClient(id)));
+
+                // a first start with no client settings picks the first store and printer
+                ((Rep)frmMain.Rep).XoaCauHinhClient();
+                frmMain.Rep.Luu();
+                Assert.Empty(new Rep().LayCauHinhClient());
+                using (new frmMain())
+                {
+                    Assert.Equal(frmMain.Rep.LayCuaHang().First().Id.ToString(), frmMain.Rep.LayCauHinhClient(Constants.CHCL_IDCH).Value);
+                    Assert.Equal(frmMain.Rep.LayMayIn().First().Id.ToString(), frmMain.Rep.LayCauHinhClient(Constants.CHCL_MAYIN).Value);
+                    Assert.Equal("100", frmMain.Rep.LayCauHinhClient(Constants.CHCH_FS_TGKT).Value);
+                }
             }
         }
 
@@ -60,7 +71,10 @@ namespace welmeRen.Tests
                 Store.Menu(frm, "Cà phê", "Cà phê sữa");
                 Store.Click(Store.Find<Button>(ban, "btTT"));
 
+                var handed = Browser();
                 var page = Print(ban);
+                for (var i = 0; i < 50 && !File.Exists(handed); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.Replace("\\", "/") + "AppData/print.html", new Uri(File.ReadAllText(handed).Trim()).LocalPath);
                 Assert.Contains(">Bàn 1<", page);
                 Assert.Contains(">HD-1<", page);
                 Assert.Contains(">Cà phê đen<", page);
@@ -77,6 +91,19 @@ namespace welmeRen.Tests
                 Assert.Contains("TOTAL </th><th class=\"right bold currency\">" + 42500.ToString("N0"), page);
                 Assert.DoesNotContain("Bằng chữ", page);
             }
+        }
+
+        // a browser first on PATH that notes the page it is handed
+        private static string Browser()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "welmeRen.browser");
+            var chrome = Path.Combine(dir, "Chrome.exe");
+            Directory.CreateDirectory(dir);
+            File.Delete(chrome + ".arg");
+            File.WriteAllText(chrome, "#!/bin/sh\necho \"$1\" > \"$0.arg\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + chrome).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            return chrome + ".arg";
         }
 
         private static string Print(Component.TableItem ban)

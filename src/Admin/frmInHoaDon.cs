@@ -156,7 +156,7 @@ namespace welmeRen
 
             try
             {
-                System.Diagnostics.Process.Start("Chrome.exe", Uri.EscapeDataString(_file));
+                System.Diagnostics.Process.Start("Chrome.exe", new Uri(_file).AbsoluteUri);
                 Close();
             }
             catch (Exception)

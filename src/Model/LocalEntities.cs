@@ -120,6 +120,7 @@ namespace welmeRen.Model
             string path = GetDataPath();
             if (!File.Exists(path))
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.Create(path).Dispose();
                 return true;
             }
@@ -147,8 +148,7 @@ namespace welmeRen.Model
                 }
                 catch (Exception)
                 {
-                    File.Create(path).Dispose();
-                    return true;
+                    throw;
                 }
             }
             return false;

@@ -318,8 +318,8 @@ namespace welmeRen.Component
 
                 if (Data.ThoiGianBatDau != null)
                 {
-                    var ts = (Data.ThoiGianBatDau.Value - Data.ThoiGianBatDau.Value.ToUniversalTime());
-                    lbTime.Text = (ts.Minutes/60).ToString() + ":" + ts.Minutes%60;
+                    var ts = (Data.ThoiGianKetThuc.Value - Data.ThoiGianBatDau.Value);
+                    lbTime.Text = ((int)ts.TotalMinutes/60).ToString() + ":" + (int)ts.TotalMinutes%60;
                 }
             }
 
@@ -366,8 +366,8 @@ namespace welmeRen.Component
 
         private void BtInClick(object sender, EventArgs e)
         {
-            var frmIn = new frmInHoaDon(Data, null);
-            frmIn.ShowDialog();
+            using (var frmIn = new frmInHoaDon(Data, null))
+                frmIn.ShowDialog();
         }
 
         private void TableItem_Click(object sender, EventArgs e)
@@ -390,11 +390,11 @@ namespace welmeRen.Component
             _Parent.lbKetThuc.Text = "";
             if (Data.ThoiGianBatDau.HasValue)
             {
-                _Parent.lbBatDau.Text = Data.ThoiGianBatDau.Value.ToLocalTime().ToString("dd/MM/yyyy hh:mm");
+                _Parent.lbBatDau.Text = Data.ThoiGianBatDau.Value.ToLocalTime().ToString("dd/MM/yyyy HH:mm");
             }
             if (Data.ThoiGianKetThuc.HasValue && Data.ThoiGianKetThuc >= Data.ThoiGianBatDau)
             {
-                _Parent.lbKetThuc.Text = Data.ThoiGianKetThuc.Value.ToLocalTime().ToString("dd/MM/yyyy hh:mm");
+                _Parent.lbKetThuc.Text = Data.ThoiGianKetThuc.Value.ToLocalTime().ToString("dd/MM/yyyy HH:mm");
             }
             var i = 0;
             _Parent.dgvHoaDon.Rows.Clear();
@@ -554,7 +554,7 @@ namespace welmeRen.Component
                     if (hang != null) item.PhanTramGiam = (hang).PhanTramGiam;
                     item.TienChuaGiam = item.SoLuong*item.Gia;
                     if (b.TienChuaGiam != null && hang != null)
-                        item.TienDaGiam = (int)Math.Ceiling(b.TienChuaGiam.Value * (100.0 - (hang).PhanTramGiam) / 100);
+                        item.TienDaGiam = (int)Math.Ceiling(item.TienChuaGiam * (100.0 - (hang).PhanTramGiam) / 100);
                 }
             }
 

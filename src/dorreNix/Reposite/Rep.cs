@@ -17,7 +17,7 @@ namespace welmeRen.Reposite
 
 		public void XoaMayIn(ddhl_MayIn b) => _ctx.ddhl_MayIn.Remove(b);
 
-		public void XoaMayIn() => _ctx.ddhl_MayIn.ToList().Clear();
+		public void XoaMayIn() => _ctx.ddhl_MayIn.Clear();
 
 		public IEnumerable<ddhl_CuaHang> LayCuaHang() => _ctx.ddhl_CuaHang;
 
@@ -25,7 +25,7 @@ namespace welmeRen.Reposite
 
 		public void XoaCuaHang(ddhl_CuaHang b) => _ctx.ddhl_CuaHang.Remove(b);
 
-		public void XoaCuaHang() => _ctx.ddhl_CuaHang.ToList().Clear();
+		public void XoaCuaHang() => _ctx.ddhl_CuaHang.Clear();
 		public IEnumerable<ddhl_CuaHang_UngDung> LayCuaHangUngDung() => _ctx.ddhl_CuaHang_UngDung;
 
 		public void ThemCuaHangUngDung(ddhl_CuaHang_UngDung e) => _ctx.ddhl_CuaHang_UngDung.Add(e);
@@ -35,7 +35,7 @@ namespace welmeRen.Reposite
 
 		public void XoaTrangThaiBan(ddhl_TrangThaiBan b) => _ctx.ddhl_TrangThaiBan.Remove(b);
 
-		public void XoaTrangThaiBan() => _ctx.ddhl_TrangThaiBan.ToList().Clear();
+		public void XoaTrangThaiBan() => _ctx.ddhl_TrangThaiBan.Clear();
 
 		public IEnumerable<ddhl_Ban> LayBan() => _ctx.ddhl_Ban;
 
@@ -43,7 +43,7 @@ namespace welmeRen.Reposite
 
 		public void XoaBan(ddhl_Ban b) => _ctx.ddhl_Ban.Remove(b);
 
-		public void XoaBan() => _ctx.ddhl_Ban.ToList().Clear();
+		public void XoaBan() => _ctx.ddhl_KhuVuc.ForEach(e => e.ddhl_Ban.Clear());
 
 		public IEnumerable<ddhl_Ban_Hang> LayBanHang() => _ctx.ddhl_Ban_Hang;
 
@@ -51,7 +51,7 @@ namespace welmeRen.Reposite
 
 		public void XoaBanHang(ddhl_Ban_Hang b) => _ctx.ddhl_Ban_Hang.Remove(b);
 
-		public void XoaBanHang() => _ctx.ddhl_Ban_Hang.ToList().Clear();
+		public void XoaBanHang() => _ctx.ddhl_Ban.ForEach(e => e.ddhl_Ban_Hang.Clear());
 
 		public IEnumerable<ddhl_Ban_LoaiGia> LayBanLoaiGia() => _ctx.ddhl_Ban_LoaiGia;
 
@@ -59,7 +59,7 @@ namespace welmeRen.Reposite
 
 		public void XoaBanLoaiGia(ddhl_Ban_LoaiGia b) => _ctx.ddhl_Ban_LoaiGia.Remove(b);
 
-		public void XoaBanLoaiGia() => _ctx.ddhl_Ban_LoaiGia.ToList().Clear();
+		public void XoaBanLoaiGia() => _ctx.ddhl_Ban.ForEach(e => e.ddhl_Ban_LoaiGia.Clear());
 
 		public IEnumerable<ddhl_KhuVuc> LayKhuVuc() => _ctx.ddhl_KhuVuc;
 
@@ -67,7 +67,7 @@ namespace welmeRen.Reposite
 
 		public void XoaKhuVuc(ddhl_KhuVuc b) => _ctx.ddhl_KhuVuc.Remove(b);
 
-		public void XoaKhuVuc() => _ctx.ddhl_KhuVuc.ToList().Clear();
+		public void XoaKhuVuc() => _ctx.ddhl_KhuVuc.Clear();
 
 		public IEnumerable<ddhl_DanhMucHang> LayDanhMucHang() => _ctx.ddhl_DanhMucHang.Where(c => !c.Xoa);
 
@@ -75,7 +75,7 @@ namespace welmeRen.Reposite
 
 		public void XoaDanhMucHang(ddhl_DanhMucHang b) => _ctx.ddhl_DanhMucHang.Remove(b);
 
-		public void XoaDanhMucHang() => _ctx.ddhl_DanhMucHang.ToList().Clear();
+		public void XoaDanhMucHang() => _ctx.ddhl_DanhMucHang.Clear();
 
 		public IEnumerable<ddhl_Hang> LayHang() => _ctx.ddhl_Hang.Where(c => !c.Xoa);
 
@@ -83,7 +83,7 @@ namespace welmeRen.Reposite
 
 		public void XoaHang(ddhl_Hang b) => _ctx.ddhl_Hang.Remove(b);
 
-		public void XoaHang() => _ctx.ddhl_Hang.ToList().Clear();
+		public void XoaHang() => _ctx.ddhl_DanhMucHang.ForEach(e => e.ddhl_Hang.Clear());
 
 		public IEnumerable<ddhl_LoaiGia> LayLoaiGia() => _ctx.ddhl_LoaiGia;
 
@@ -91,7 +91,7 @@ namespace welmeRen.Reposite
 
 		public void XoaLoaiGia(ddhl_LoaiGia b) => _ctx.ddhl_LoaiGia.Remove(b);
 
-		public void XoaLoaiGia() => _ctx.ddhl_LoaiGia.ToList().Clear();
+		public void XoaLoaiGia() => _ctx.ddhl_LoaiGia.Clear();
 
 		public IEnumerable<ddhl_Hang_LoaiGia> LayHangLoaiGia() => _ctx.ddhl_Hang_LoaiGia;
 
@@ -99,7 +99,7 @@ namespace welmeRen.Reposite
 
 		public void XoaHangLoaiGia(ddhl_Hang_LoaiGia b) => _ctx.ddhl_Hang_LoaiGia.Remove(b);
 
-		public void XoaHangLoaiGia() => _ctx.ddhl_Hang_LoaiGia.ToList().Clear();
+		public void XoaHangLoaiGia() => _ctx.ddhl_Hang.ForEach(e => e.ddhl_Hang_LoaiGia.Clear());
 
 		public ddhl_HoaDon LayHoaDonTheoId(Guid id) => _ctx.ddhl_HoaDon.FirstOrDefault(c => c.Id == id);
 
@@ -174,7 +174,7 @@ namespace welmeRen.Reposite
 
 		public void XoaHoaDon(ddhl_HoaDon b) => _ctx.ddhl_HoaDon.Remove(b);
 
-		public void XoaHoaDon() => _ctx.ddhl_HoaDon.ToList().Clear();
+		public void XoaHoaDon() => _ctx.ddhl_HoaDon.Clear();
 
 		public int LayMHD(Guid idCuaHang)
 		{
@@ -191,7 +191,7 @@ namespace welmeRen.Reposite
 
 		public void XoaHoaDonHang(ddhl_HoaDon_Hang b) => _ctx.ddhl_HoaDon_Hang.Remove(b);
 
-		public void XoaHoaDonHang() => _ctx.ddhl_HoaDon_Hang.ToList().Clear();
+		public void XoaHoaDonHang() => _ctx.ddhl_HoaDon.ForEach(e => e.ddhl_HoaDon_Hang.Clear());
 
 		public IEnumerable<ddhl_CauHinhCuaHang> LayCauHinhCuaHang() => _ctx.ddhl_CauHinhCuaHang;
 
@@ -201,7 +201,7 @@ namespace welmeRen.Reposite
 
 		public void XoaCauHinhCuaHang(ddhl_CauHinhCuaHang b) => _ctx.ddhl_CauHinhCuaHang.Remove(b);
 
-		public void XoaCauHinhCuaHang() => _ctx.ddhl_CauHinhCuaHang.ToList().Clear();
+		public void XoaCauHinhCuaHang() => _ctx.ddhl_CauHinhCuaHang.Clear();
 
 		public IEnumerable<ddhl_CuaHang_CauHinhCuaHang> LayCuaHangCauHinhCuaHang() => _ctx.ddhl_CuaHang_CauHinhCuaHang;
 
@@ -209,7 +209,7 @@ namespace welmeRen.Reposite
 
 		public void XoaCuaHangCauHinhCuaHang(ddhl_CuaHang_CauHinhCuaHang b) => _ctx.ddhl_CuaHang_CauHinhCuaHang.Remove(b);
 
-		public void XoaCuaHangCauHinhCuaHang() => _ctx.ddhl_CuaHang_CauHinhCuaHang.ToList().Clear();
+		public void XoaCuaHangCauHinhCuaHang() => _ctx.ddhl_CuaHang.ForEach(e => e.ddhl_CuaHang_CauHinhCuaHang.Clear());
 
 		public IEnumerable<ddhl_ThanhVien> LayThanhVien() => _ctx.ddhl_ThanhVien;
 
@@ -219,7 +219,7 @@ namespace welmeRen.Reposite
 
 		public void XoaThanhVien(ddhl_ThanhVien b) => _ctx.ddhl_ThanhVien.Remove(b);
 
-		public void XoaThanhVien() => _ctx.ddhl_ThanhVien.ToList().Clear();
+		public void XoaThanhVien() => _ctx.ddhl_ThanhVien.Clear();
 		public IEnumerable<ddhl_CauHinhClient> LayCauHinhClient() => _ctx.ddhl_CauHinhClient;
 
 		public ddhl_CauHinhClient LayCauHinhClient(int id) => _ctx.ddhl_CauHinhClient.FirstOrDefault(c => c.Id == id);
@@ -228,7 +228,7 @@ namespace welmeRen.Reposite
 
 		public void XoaCauHinhClient(ddhl_CauHinhClient b) => _ctx.ddhl_CauHinhClient.Remove(b);
 
-		public void XoaCauHinhClient() => _ctx.ddhl_CauHinhClient.ToList().Clear();
+		public void XoaCauHinhClient() => _ctx.ddhl_CauHinhClient.Clear();
 
 		public bool XoaHetDL()
 		{

@@ -8,7 +8,7 @@ namespace welmeRen.Service
     {
         public void KhoiTao()
         {
-            var ch = frmMain.Rep.LayCauHinhClient();
+            var ch = frmMain.Rep.LayCauHinhClient().ToList();
             if (ch == null || !ch.Any() || ch.FirstOrDefault(c => c.Id == Constants.CHCH_FS_LOGO) == null)
             {
                 var logo = new ddhl_CauHinhClient { Id = Constants.CHCH_FS_LOGO, Key = "CHCH_FS_LOGO", Value = "100" };
