@@ -74,7 +74,7 @@ namespace welmeRen.Tests
                 var handed = Browser();
                 var page = Print(ban);
                 for (var i = 0; i < 50 && !File.Exists(handed); i++) System.Threading.Thread.Sleep(100);
-                Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.Replace("\\", "/") + "AppData/print.html", new Uri(File.ReadAllText(handed).Trim()).LocalPath);
+                Assert.Equal(PrintFile, new Uri(File.ReadAllText(handed).Trim()).LocalPath);
                 Assert.Contains(">Bàn 1<", page);
                 Assert.Contains(">HD-1<", page);
                 Assert.Contains(">Cà phê đen<", page);
@@ -106,13 +106,14 @@ namespace welmeRen.Tests
             return chrome + ".arg";
         }
 
+        // where frmInHoaDon writes the page (the test host's base folder has no trailing slash)
+        private static readonly string PrintFile = AppDomain.CurrentDomain.BaseDirectory.Replace("\\", "/") + "AppData/print.html";
+
         private static string Print(Component.TableItem ban)
         {
-            // where frmInHoaDon writes the page (the test host's base folder has no trailing slash)
-            var file = AppDomain.CurrentDomain.BaseDirectory.Replace("\\", "/") + "AppData/print.html";
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            Directory.CreateDirectory(Path.GetDirectoryName(PrintFile));
             Store.Click(Store.Find<Button>(ban, "btIn"));
-            return WebUtility.HtmlDecode(File.ReadAllText(file));
+            return WebUtility.HtmlDecode(File.ReadAllText(PrintFile));
         }
     }
 }
