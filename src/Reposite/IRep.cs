@@ -1,8 +1,5 @@
   using System;
-  using System.Collections;
   using System.Collections.Generic;
-  using System.Linq.Expressions;
-  using System.Web;
   using welmeRen.Model;
 
   namespace welmeRen.Reposite

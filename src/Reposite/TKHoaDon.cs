@@ -1,6 +1,4 @@
 using System;
-using welmeRen.Model;
-using Newtonsoft.Json;
 
 
 namespace welmeRen.Reposite

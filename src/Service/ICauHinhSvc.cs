@@ -1,8 +1,3 @@
-  using welmeRen.Model;
-  using welmeRen.Reposite;
-  using System.Media;
-
-
   namespace welmeRen.Service
   {
     public interface ICauHinhSvc

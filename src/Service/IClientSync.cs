@@ -1,6 +1,4 @@
   using System;
-  using welmeRen.Model;
-  using welmeRen.Reposite;
 
   namespace welmeRen.Service
   {

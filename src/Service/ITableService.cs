@@ -1,6 +1,3 @@
-  using welmeRen.Reposite;
-  using System.Data.SqlClient;
-
   namespace welmeRen.Service
   {
       internal interface ITableService
