@@ -27,19 +27,19 @@ namespace welmeRen
         {
             if (frmMain.CuaHang != null)
             {
-                List<ddhl_CuaHang_CauHinhCuaHang> dr = frmMain.CuaHang.ddhl_CuaHang_CauHinhCuaHang.ToList();
-                ddhl_CauHinhClient row = frmMain.Rep.LayCauHinhClient(Constants.CHCH_FS_LOGO);
+                List<ddhl_CuaHang_CauHinhCuaHang> cauHinhCuaHang = frmMain.CuaHang.ddhl_CuaHang_CauHinhCuaHang.ToList();
+                ddhl_CauHinhClient ch = frmMain.Rep.LayCauHinhClient(Constants.CHCH_FS_LOGO);
 
-                if (row != null)
+                if (ch != null)
                 {
-                    LOGOSIZE = row.Value;
+                    LOGOSIZE = ch.Value;
                 }
 
-                row = frmMain.Rep.LayCauHinhClient(Constants.CHCH_ISLOGO);
+                ch = frmMain.Rep.LayCauHinhClient(Constants.CHCH_ISLOGO);
 
-                if (row != null)
+                if (ch != null)
                 {
-                    INLOGO = row.Value;
+                    INLOGO = ch.Value;
                 }
 
                 ddhl_CauHinhClient chlanguage = frmMain.Rep.LayCauHinhClient(Constants.CHCH_BILL_LANG);
@@ -61,14 +61,14 @@ namespace welmeRen
                     }
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang fs = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_FONTSIZE);
+                ddhl_CuaHang_CauHinhCuaHang fs = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_FONTSIZE);
 
                 if (fs != null)
                 {
                     FS = int.Parse(fs.GiaTri);
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang tencuahang = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_TENCUAHANG);
+                ddhl_CuaHang_CauHinhCuaHang tencuahang = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_TENCUAHANG);
 
                 if (tencuahang != null)
                 {
@@ -79,35 +79,35 @@ namespace welmeRen
                 DienThoai = frmMain.CuaHang.DienThoai;
                 Website = frmMain.CuaHang.Website;
 
-                ddhl_CuaHang_CauHinhCuaHang tgbd = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THOIGIANBATDAU);
+                ddhl_CuaHang_CauHinhCuaHang tgbd = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THOIGIANBATDAU);
 
                 if (tgbd != null)
                 {
                     TGBD = tgbd.GiaTri;
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang tgkt = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THOIGIANKETTHUC);
+                ddhl_CuaHang_CauHinhCuaHang tgkt = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THOIGIANKETTHUC);
 
                 if (tgkt != null)
                 {
                     TGKT = tgkt.GiaTri;
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang ghichu = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_GHICHU);
+                ddhl_CuaHang_CauHinhCuaHang ghichu = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_GHICHU);
 
                 if (ghichu != null)
                 {
                     GhiChu = ghichu.GiaTri;
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang tbhd = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THONGBAOCUOI);
+                ddhl_CuaHang_CauHinhCuaHang tbhd = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_THONGBAOCUOI);
 
                 if (tbhd != null)
                 {
                     TBHD = tbhd.GiaTri;
                 }
 
-                ddhl_CuaHang_CauHinhCuaHang chd = dr.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_CAUCHAOCUOI);
+                ddhl_CuaHang_CauHinhCuaHang chd = cauHinhCuaHang.FirstOrDefault(e => e.IdCauHinhCuaHang == Constants.IN_CAUCHAOCUOI);
 
                 if (chd != null)
                 {
@@ -146,11 +146,11 @@ namespace welmeRen
 
             using (StreamReader sr = File.OpenText(_file))
             {
-                string a = "";
+                string line = "";
 
-                while ((a = sr.ReadLine()) != null)
+                while ((line = sr.ReadLine()) != null)
                 {
-                    Console.WriteLine(a);
+                    Console.WriteLine(line);
                 }
             }
 
@@ -183,16 +183,16 @@ namespace welmeRen
         {
             int x = 1;
 
-            ddhl_HoaDon hd = _hoadon ?? _ban.ddhl_HoaDon.FirstOrDefault(e => (Guid?)e.Id == _ban.IdHoaDon);
+            ddhl_HoaDon hd = _hoadon ?? _ban.ddhl_HoaDon.FirstOrDefault(e => e.Id == _ban.IdHoaDon);
 
             if (hd == null)
             {
                 return string.Empty;
             }
 
-            string logo2 = "<img style=\"height: " + (60 * int.Parse(LOGOSIZE) / 100) + "px\" src=\"cflogo.jpg\"/>";
+            string logo = "<img style=\"height: " + (60 * int.Parse(LOGOSIZE) / 100) + "px\" src=\"cflogo.jpg\"/>";
             string html = "<div id=\"content\" style=\"width:" + ChieuRong + "mm; font-size: " + FS.ToString() + "%\">" +
-                (INLOGO != null && INLOGO.Trim() != "" ? "<div id=\"logo\">" + logo2 + "</div>" : "") + "<div id=\"shop-info\"><table>";
+                (INLOGO != null && INLOGO.Trim() != "" ? "<div id=\"logo\">" + logo + "</div>" : "") + "<div id=\"shop-info\"><table>";
 
             if (!string.IsNullOrEmpty(TenCuaHang))
             {
@@ -256,7 +256,7 @@ namespace welmeRen
                 }
                 else
                 {
-                    html += "<tr><td class=\"center\">" + (item.SoLuong)
+                    html += "<tr><td class=\"center\">" + item.SoLuong
                         + "</td><td colspan=\"3\" class=\"left\">" + Html(item.Ten) + "</td><td class=\"right currency\">" + item.TienChuaGiam.ToString("N0") + "</td></tr>";
                 }
             }
@@ -307,7 +307,7 @@ namespace welmeRen
 
             if (hd.TienPhaiThanhToan != null && lang == "vi")
             {
-                html += "<p  align=\"center\" class=\"italic\">(Bằng chữ: " + Utils.NumberToString((hd.TienPhaiThanhToan.Value)) + ")</p>";
+                html += "<p  align=\"center\" class=\"italic\">(Bằng chữ: " + Utils.NumberToString(hd.TienPhaiThanhToan.Value) + ")</p>";
             }
 
             if (lang == "vi")

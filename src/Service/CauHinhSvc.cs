@@ -32,22 +32,22 @@ namespace welmeRen.Service
 
             if (ch == null || !ch.Any() || ch.FirstOrDefault(c => c.Id == Constants.CHCH_PASSWORD) == null)
             {
-                var email = new ddhl_CauHinhClient { Id = Constants.CHCH_PASSWORD, Key = "CHCH_PW", Value = "" };
+                var password = new ddhl_CauHinhClient { Id = Constants.CHCH_PASSWORD, Key = "CHCH_PW", Value = "" };
 
-                frmMain.Rep.ThemCauHinhClient(email);
+                frmMain.Rep.ThemCauHinhClient(password);
             }
 
             frmMain.Rep.Luu();
 
-            var dshd = frmMain.Rep.LayCuaHang().ToList();
+            var dsch = frmMain.Rep.LayCuaHang().ToList();
 
             var dsmayin = frmMain.Rep.LayMayIn().ToList();
 
-            if (!ch.Any() && dshd.Any() && dsmayin.Any())
+            if (!ch.Any() && dsch.Any() && dsmayin.Any())
             {
-                var cchd = new ddhl_CauHinhClient { Id = Constants.CHCL_IDCH, Key = "CHCL_IDCH", Value = dshd.First().Id.ToString() };
+                var idch = new ddhl_CauHinhClient { Id = Constants.CHCL_IDCH, Key = "CHCL_IDCH", Value = dsch.First().Id.ToString() };
 
-                frmMain.Rep.ThemCauHinhClient(cchd);
+                frmMain.Rep.ThemCauHinhClient(idch);
 
                 var mayin = new ddhl_CauHinhClient { Id = Constants.CHCL_MAYIN, Key = "CHCL_MAYIN", Value = dsmayin.First().Id.ToString() };
                 frmMain.Rep.ThemCauHinhClient(mayin);
