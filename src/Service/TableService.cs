@@ -6,9 +6,9 @@ namespace welmeRen.Service
 {
 	internal class TableService : ITableService
 	{
-		private readonly Model.LocalEntities _ctx;
+		private readonly LocalEntities _ctx;
 
-		public TableService(Model.LocalEntities ctx)
+		public TableService(LocalEntities ctx)
 		{
 			_ctx = ctx;
 		}

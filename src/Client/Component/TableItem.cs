@@ -4,7 +4,6 @@ using System.Linq;
 using welmeRen.Common;
 using welmeRen.Model;
 using System.Windows.Forms;
-using Constants = welmeRen.Common.Constants;
 
 namespace welmeRen.Component
 {
@@ -43,10 +42,10 @@ namespace welmeRen.Component
         public void TinhDoLon()
         {
             if (doLon == 2) return;
-            double dd = 1.0;
+            double scale = 1.0;
             if (doLon == 3)
             {
-                 dd = 1.5;
+                 scale = 1.5;
                 lbTongTien.Location = new Point(2, 40);
                 lbTongTien.Font = new Font(Font.FontFamily, 13, FontStyle.Bold);
                 lbTime.Location= new Point(2, 65);
@@ -78,7 +77,7 @@ namespace welmeRen.Component
             }
             else if (doLon == 1)
             {
-                dd = 0.7;
+                scale = 0.7;
                 
                 lbTime.Visible=false;
 
@@ -108,13 +107,9 @@ namespace welmeRen.Component
                 btDTT.Height = 18;
                 btDTT.Width = 30;
             }
-            double width = Width*dd;
-            double height = Height*dd;
-
-            Width = (int) width;
-            Height = (int) height;
-            var hetab = pnTitle.Height*(float)dd;
-            pnTitle.Height =(int) hetab;
+            Width = (int) (Width*scale);
+            Height = (int) (Height*scale);
+            pnTitle.Height =(int) (pnTitle.Height*(float)scale);
         }
 
         public bool AddFood(Guid id, int n)
@@ -136,8 +131,8 @@ namespace welmeRen.Component
                 var banHangMoi = new ddhl_Ban_Hang
                     {
                         SoLuong = n,
-                        Ten = (hang).Ten,
-                        PhanTramGiam = (hang).PhanTramGiam,
+                        Ten = hang.Ten,
+                        PhanTramGiam = hang.PhanTramGiam,
                         IdHang = id
                     };
                 Data.ddhl_Ban_Hang.Add(banHangMoi);
@@ -208,9 +203,9 @@ namespace welmeRen.Component
             UpdateTime();
         }
 
-        public void SetCurrent(bool p)
+        public void SetCurrent(bool current)
         {
-            if (p)
+            if (current)
             {
                 BorderStyle = BorderStyle.FixedSingle;
                 BackColor = Color.DarkKhaki;
@@ -319,7 +314,7 @@ namespace welmeRen.Component
                 if (Data.ThoiGianBatDau != null)
                 {
                     var ts = (Data.ThoiGianKetThuc.Value - Data.ThoiGianBatDau.Value);
-                    lbTime.Text = ((int)ts.TotalMinutes/60).ToString() + ":" + (int)ts.TotalMinutes%60;
+                    lbTime.Text = (int)ts.TotalMinutes/60 + ":" + (int)ts.TotalMinutes%60;
                 }
             }
 
@@ -493,12 +488,12 @@ namespace welmeRen.Component
 
         public static void Cal(ddhl_Ban b)
         {
-            var currentTime = b.ThoiGianBatDau ?? DateTime.UtcNow;  
+            var startTime = b.ThoiGianBatDau ?? DateTime.UtcNow;  
             var endTime = b.ThoiGianKetThuc ?? DateTime.UtcNow; 
-            var ts = endTime.Subtract(currentTime);
+            var ts = endTime.Subtract(startTime);
             var minute = Math.Abs(ts.TotalMinutes);
             var banLoaigia = GetBanLoaiGia(b);
-            var firstF = true;
+            var firstItem = true;
          
             foreach (var item in b.ddhl_Ban_Hang)
             {
@@ -508,27 +503,26 @@ namespace welmeRen.Component
 
                 if (banLoaigia != null && hang != null)
                 {
-                    loaiGia = (hang).ddhl_Hang_LoaiGia.FirstOrDefault(e => e.IdLoaiGia == banLoaigia.IdLoaiGia);
+                    loaiGia = hang.ddhl_Hang_LoaiGia.FirstOrDefault(e => e.IdLoaiGia == banLoaigia.IdLoaiGia);
                 }
                 if (loaiGia == null && hang != null)
                 {
-                    loaiGia = (hang).ddhl_Hang_LoaiGia.FirstOrDefault();
+                    loaiGia = hang.ddhl_Hang_LoaiGia.FirstOrDefault();
                 }
                 if (loaiGia != null)
                 {
                     if (!hang.ThoiGian)
                     {
-                        if (banLoaigia != null && banLoaigia.HangDauTien && firstF)
+                        if (banLoaigia != null && banLoaigia.HangDauTien && firstItem)
                         {
                             // hang dau tien cua loai gia
                             var gia = hang.ddhl_Hang_LoaiGia.FirstOrDefault();
                             
                             if (loaiGia.Gia != null) item.Gia = (int)loaiGia.Gia;
                             item.PhanTramGiam = hang.PhanTramGiam;
-                            var gia1 = gia != null ? gia.Gia : 0;
-                            if (gia!=null) item.TienChuaGiam = item.Gia + (item.SoLuong - 1) * gia1.GetValueOrDefault();
+                            if (gia!=null) item.TienChuaGiam = item.Gia + (item.SoLuong - 1) * gia.Gia.GetValueOrDefault();
                             item.TienDaGiam = (int) Math.Ceiling(item.TienChuaGiam*(100.0 - hang.PhanTramGiam)/100);
-                            firstF = false;
+                            firstItem = false;
                         }
                         else
                         {
@@ -551,10 +545,10 @@ namespace welmeRen.Component
                 else
                 {
                     item.Gia = 0;
-                    if (hang != null) item.PhanTramGiam = (hang).PhanTramGiam;
+                    if (hang != null) item.PhanTramGiam = hang.PhanTramGiam;
                     item.TienChuaGiam = item.SoLuong*item.Gia;
                     if (b.TienChuaGiam != null && hang != null)
-                        item.TienDaGiam = (int)Math.Ceiling(item.TienChuaGiam * (100.0 - (hang).PhanTramGiam) / 100);
+                        item.TienDaGiam = (int)Math.Ceiling(item.TienChuaGiam * (100.0 - hang.PhanTramGiam) / 100);
                 }
             }
 
@@ -583,7 +577,7 @@ namespace welmeRen.Component
             }
             var day = "";
 
-            switch (DateTime.Now.ToLocalTime().DayOfWeek)
+            switch (DateTime.Now.DayOfWeek)
             {
                     case DayOfWeek.Monday:
                     day = "2";
